@@ -16,6 +16,8 @@ public class Admob_Ctrl : MonoBehaviour
 
 	private InterstitialAd interstitial;
 	private BannerView banner;
+	private string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+		// 這裡填写 "Interstitial 广告单元ID"
 
 
 	private void Awake ()
@@ -34,15 +36,14 @@ public class Admob_Ctrl : MonoBehaviour
 	{
 		string appId = "YOUR_ADMOB_APP_ID";
 			// 這裡填写 "AdMob应用ID"
-		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-			// 這裡填写 "Interstitial 广告单元ID"
+		string bannerId = "YOUR_BANNER_AD_UNIT_ID";
 
 		MobileAds.Initialize (appId);
 
 		// 创建一个 全屏页面广告
 		interstitial = new InterstitialAd (adUnitId);
 
-		banner = new BannerView (appId,AdSize.SmartBanner, AdPosition.Top);
+		banner = new BannerView (bannerId,AdSize.SmartBanner, AdPosition.Top);
 
 		AdRequest request = new AdRequest.Builder ().Build ();
 		banner.LoadAd (request);
@@ -50,15 +51,6 @@ public class Admob_Ctrl : MonoBehaviour
 
 		// 横幅广告 加载成功時 跳转
 		banner.OnAdLoaded += HandleOnAdBannerLoaded;
-
-		// 全屏页面广告 加载成功時 跳转
-		interstitial.OnAdLoaded += HandleOnAdLoaded;
-
-		// 全屏页面广告 加载失敗時 跳转
-		interstitial.OnAdFailedToLoad += HandleOnAdFailedToLoad;
-
-		// Called when the ad is closed.
-		interstitial.OnAdClosed += HandleOnAdClosed;
 
 		// Subscribed once by the surviving instance; every completed scene load requests a new
 		// interstitial.
@@ -77,6 +69,17 @@ public class Admob_Ctrl : MonoBehaviour
 
 	public void requestNewAd ()
 	{
+		// An interstitial shows only once.
+		interstitial = new InterstitialAd (adUnitId);
+
+		// 全屏页面广告 加载成功時 跳转
+		interstitial.OnAdLoaded += HandleOnAdLoaded;
+
+		// 全屏页面广告 加载失敗時 跳转
+		interstitial.OnAdFailedToLoad += HandleOnAdFailedToLoad;
+
+		// Called when the ad is closed.
+		interstitial.OnAdClosed += HandleOnAdClosed;
 
 		AdRequest request = new AdRequest.Builder ().Build ();
 		interstitial.LoadAd (request);

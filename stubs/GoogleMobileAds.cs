@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plugin: it reaches no network and fills every request on a later frame.
+// Stand-in for the Google Mobile Ads plugin: it reaches no network and answers each request a frame later.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,9 +8,11 @@ namespace GoogleMobileAds.Api
 	public class MobileAds : MonoBehaviour
 	{
 		public static List<Action> pending = new List<Action> ();
+		public static string appId;
 
 		public static void Initialize (string appId)
 		{
+			MobileAds.appId = appId;
 			GameObject o = new GameObject ("MobileAds");
 			DontDestroyOnLoad (o);
 			o.AddComponent<MobileAds> ();
@@ -30,19 +32,24 @@ namespace GoogleMobileAds.Api
 		public event EventHandler OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		protected bool loaded;
+		protected string error;
 
 		public void LoadAd (AdRequest request)
 		{
 			MobileAds.pending.Add (() => {
-				loaded = true;
-				OnAdLoaded?.Invoke (this, EventArgs.Empty);
+				loaded = error == null;
+				if (loaded)
+					OnAdLoaded?.Invoke (this, EventArgs.Empty);
+				else
+					OnAdFailedToLoad?.Invoke (this, new AdFailedToLoadEventArgs { Message = error });
 			});
 		}
 	}
 
 	public class BannerView : Ad
 	{
-		public BannerView (string adUnitId, AdSize size, AdPosition position) {}
+		public BannerView (string adUnitId, AdSize size, AdPosition position) =>
+			error = adUnitId == MobileAds.appId ? "Not an ad unit ID" : null;
 
 		public void Show () => Console.WriteLine ("Banner shown");
 	}
@@ -58,6 +65,7 @@ namespace GoogleMobileAds.Api
 		public void Show ()
 		{
 			loaded = false;
+			error = "Already shown";
 			Console.WriteLine ("Interstitial shown");
 			OnAdClosed?.Invoke (this, EventArgs.Empty);
 		}
